@@ -1,0 +1,43 @@
+using UnityEngine;
+
+public class Utils {
+	
+	/// <summary>
+	/// -1 means not computed yet; the first call fixes the scale from the width alone for the rest
+	/// of the run.
+	/// </summary>
+	static float screenScale = -1;
+	static readonly float BASE_WIDTH = 768;
+	static readonly float BASE_HEIGHT = 1024;
+
+	public static void test()
+	{
+	}
+
+	// 幅に合わせてスケール設定
+	public static void setStageSizeFitWidth(Transform t) {
+		setScreenScaleToFitWidth ();
+		t.localScale = new Vector3 (screenScale, screenScale, 1);
+	}
+
+	// 幅に合わせてスケール設定
+	static float setScreenScaleToFitWidth() {
+		if (screenScale == -1) {
+			float w = 1.0f * Screen.width / BASE_WIDTH;
+			float h = 1.0f * Screen.height / BASE_HEIGHT;
+			screenScale = w;
+		}
+		return screenScale;
+	}
+
+	// iのサイズ調整
+	public static int getRatioCalculatedSize(int i) {
+		setScreenScaleToFitWidth ();
+		// Truncates: at width 1080 the scale is 1.40625, so 106 becomes 149.
+		int w = (int)(i * screenScale);
+		return w;
+	}
+
+	public static void setPanelPositionToScreenBottom(Transform t) {
+	}
+}
