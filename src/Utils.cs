@@ -40,4 +40,11 @@ public class Utils {
 
 	public static void setPanelPositionToScreenBottom(Transform t) {
 	}
+
+	// パネルを切り替える
+	public static void changeScene(GameObject from, GameObject to, int mode) {
+		from.SetActive (false);
+		to.SetActive (true);
+		main.scene_mode = mode;
+	}
 }
