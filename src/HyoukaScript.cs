@@ -12,6 +12,6 @@ public class HyoukaScript {
 	}
 
 	public static void OnclickAfter () {
-		Utils.changeScene (main.Houka_Panel, main.Title_Panel, Consts.SCENEMODE_TITLE);
+		Utils.changeScene (main.Hyouka_Panel, main.Title_Panel, Consts.SCENEMODE_TITLE);
 	}
 }

@@ -6,7 +6,7 @@ public class main : MonoBehaviour {
 	public static GameObject Result_Panel;
 	public static GameObject Gallery_Panel;
 	public static GameObject Ranking_Panel;
-	public static GameObject Houka_Panel;
+	public static GameObject Hyouka_Panel;
 
     /// <summary>
     /// Starts at the title screen; Update runs only the loop matching this value.
@@ -34,13 +34,13 @@ public class main : MonoBehaviour {
 		Result_Panel = GameObject.Find ("Result");
 		Gallery_Panel = GameObject.Find ("Gallery");
 		Ranking_Panel = GameObject.Find ("Ranking");
-		Houka_Panel = GameObject.Find("hyouka");
+		Hyouka_Panel = GameObject.Find("hyouka");
 		// hide
 		Game_Panel.SetActive (false);
 		Result_Panel.SetActive (false);
 		Gallery_Panel.SetActive (false);
 		Ranking_Panel.SetActive (false);
-		Houka_Panel.SetActive(false);
+		Hyouka_Panel.SetActive(false);
 
 		// ad
 		dornetroUnityPlugin.setWebview (0, "http://banner.example/banner3/banner_icon.php?developer=sampledev&app_id=00000&background=ffffff&lang=ja"+"&height="+(int)(58), 
@@ -70,7 +70,7 @@ public class main : MonoBehaviour {
 			// underneath, and Update runs no loop in this mode.
 			if (already_view == 0) { 
 				scene_mode = Consts.SCENEMODE_HYOUKA;
-				Houka_Panel.SetActive(true);
+				Hyouka_Panel.SetActive(true);
 			}
 		}
 
