@@ -43,9 +43,9 @@ public class main : MonoBehaviour {
 		Hyouka_Panel.SetActive(false);
 
 		// ad
-		dornetroUnityPlugin.setWebview (0, "http://banner.example/banner3/banner_icon.php?developer=sampledev&app_id=00000&background=ffffff&lang=ja"+"&height="+(int)(58), 
+		dornetroUnityPlugin.setWebview (0, "http://banner.example/banner3/banner_icon.php?developer=sampledev&app_id=00000&background=ffffff&lang=ja&height=58", 
 		                               Utils.getRatioCalculatedSize(0), Screen.height/2+Utils.getRatioCalculatedSize(326), Utils.getRatioCalculatedSize(768), Utils.getRatioCalculatedSize (186),
-		                               0, (int)(966), 768, (int)(186));
+		                               0, 966, 768, 186);
 		// サムネイルバナー表示 アプリ名一覧
 		dornetroUnityPlugin.setIMobileBanner (IMOBILE_PUBLISHER_ID, IMOBILE_BANNER_MEDIA_ID, 
 		                                     0, Screen.height - Utils.getRatioCalculatedSize (106), Screen.width, Utils.getRatioCalculatedSize (106));
