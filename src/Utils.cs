@@ -8,7 +8,6 @@ public class Utils {
 	/// </summary>
 	static float screenScale = -1;
 	static readonly float BASE_WIDTH = 768;
-	static readonly float BASE_HEIGHT = 1024;
 
 	public static void test()
 	{
@@ -23,9 +22,7 @@ public class Utils {
 	// 幅に合わせてスケール設定
 	static float setScreenScaleToFitWidth() {
 		if (screenScale == -1) {
-			float w = 1.0f * Screen.width / BASE_WIDTH;
-			float h = 1.0f * Screen.height / BASE_HEIGHT;
-			screenScale = w;
+			screenScale = Screen.width / BASE_WIDTH;
 		}
 		return screenScale;
 	}
@@ -34,8 +31,7 @@ public class Utils {
 	public static int getRatioCalculatedSize(int i) {
 		setScreenScaleToFitWidth ();
 		// Truncates: at width 1080 the scale is 1.40625, so 106 becomes 149.
-		int w = (int)(i * screenScale);
-		return w;
+		return (int)(i * screenScale);
 	}
 
 	public static void setPanelPositionToScreenBottom(Transform t) {
